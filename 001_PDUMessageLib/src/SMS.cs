@@ -391,9 +391,9 @@ namespace PDUMessageLib
                 }
                 else
                 {
-                    // Converts hex characters to an approximate septet count with header
-                    // allowance. Example: 266 characters give (266 + 14) * 4 / 7 = 160.
-                    UDLength = (currentPartialMessage.Length + 7 + 7) * 4 / 7;//7 for the headers, 7 to make sure we capture everything
+                    // Eight septets for the header, then the part's own characters: 152 (266 hex
+                    // characters) in a full part, what remains of UserDataLength in the last.
+                    UDLength = 8 + Math.Min(DefaultAlphabetLimit * 4 / 7, UserDataLength - i * (DefaultAlphabetLimit * 4 / 7));
                 }
                 sb.Append(SMSUtil.IntToHex(UDLength, 2));
 
@@ -429,6 +429,9 @@ namespace PDUMessageLib
         {
             MessagePart msgPart = new MessagePart();
             StringBuilder sb = new StringBuilder();
+
+            // No user data header, even when a long message built before set the flag.
+            UserDataHeaderIndicator = 0x00;
 
             // ServiceCenterNumber
             sb.Append(this.ServiceCenterNumber);

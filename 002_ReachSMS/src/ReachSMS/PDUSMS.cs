@@ -15,8 +15,8 @@ namespace ReachSMS
 
     public PDUSMS(SerialPort port)
     {
-      PDUMessage.DataCodingScheme = MessageCodingSchema.Default;
-      PDUMessage.StatusReport = MessageStatusReport.RequestStatusReport;
+      PDUMessage.DataCodingScheme = MessageCodingSchema.DefaultAlphabet;
+      PDUMessage.StatusReport = MessageStatusReport.Yes;
       PDUMessage.ValidityPeriod = MessageValidityPeriod.Maximum;
       PDUMessage.MessageReference = 0x00;
       PDUMessage.ServiceCenterNumber = GetServiceCenterNumber(port);

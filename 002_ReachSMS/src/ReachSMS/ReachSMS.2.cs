@@ -392,6 +392,41 @@ namespace ReachSMS
             MessageBox.Show("All the available Phones are Detected", "Reach SMS", MessageBoxButtons.OK, MessageBoxIcon.Information);
             toolStrip1.Value = 0;
         }
+        /// <summary>
+        /// Connects the phones checked in checkedListBox1 through the ports at the same index in
+        /// checkedListBox3, after closing and clearing what was connected. A port that fails to
+        /// open is left out. The port settings stay disabled while a phone is connected.
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            foreach (SerialPort portItem in portList)
+            {
+                objclsSMS.ClosePort(portItem);
+            }
+            portList.Clear();
+            ConnectedPhonePortMapper.Clear();
+            lstboxComList.Items.Clear();
+            listBox1.Items.Clear();
+            foreach (int index in checkedListBox1.CheckedIndices)
+            {
+                string portName = checkedListBox3.Items[index].ToString();
+                string phoneNumber = checkedListBox1.Items[index].ToString();
+                try
+                {
+                    SerialPort connectedPort = objclsSMS.OpenPort(portName, Convert.ToInt32(cboBaudRate.Text), Convert.ToInt32(cboDataBits.Text), Convert.ToInt32(txtReadTimeOut.Text), Convert.ToInt32(txtWriteTimeOut.Text));
+                    portList.Add(connectedPort);
+                    ConnectedPhonePortMapper[portName] = phoneNumber;
+                    lstboxComList.Items.Add(portName);
+                    listBox1.Items.Add(phoneNumber);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("The " + phoneNumber + " Phone on " + portName + " could not be connected: " + ex.Message, "Reach SMS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
+            gboPortSettings.Enabled = portList.Count == 0;
+        }
+
         private void ReachSMS_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The form is disposed before Close and Application.Exit run.

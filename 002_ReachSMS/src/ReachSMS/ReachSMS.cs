@@ -130,9 +130,9 @@ namespace ReachSMS
                 int StrLength = 0;
                 int index = 0;
                 StrLength = txtCSVFilePath.Text.Trim().Length;
-                index = txtCSVFilePath.Text.Trim().LastIndexOf(@"\");
-                // Takes the text from the last backslash on, then drops that backslash, leaving
-                // the bare file name.
+                index = txtCSVFilePath.Text.Trim().LastIndexOf(Path.DirectorySeparatorChar);
+                // Takes the text from the last directory separator on, then drops that separator,
+                // leaving the bare file name.
                 strCSVFile = txtCSVFilePath.Text.Trim().Substring(index, StrLength - index);
                 strCSVFile = strCSVFile.Remove(0, 1).Trim();
                 Format();
@@ -176,6 +176,54 @@ namespace ReachSMS
             Control.CheckForIllegalCrossThreadCalls = false;
 
             GroupBox2.Visible = false;
+        }
+
+        /// <summary>
+        /// Takes the delimiter typed in txtDelimiter for the preview, a comma when it is empty.
+        /// </summary>
+        private void Format()
+        {
+            strFormat = txtDelimiter.Text == string.Empty ? "," : txtDelimiter.Text;
+        }
+
+        /// <summary>
+        /// Sets up the preview table's columns from the file's first line: its fields are the
+        /// column names when the first line holds them, else the columns are numbered.
+        /// </summary>
+        private void writeSchema()
+        {
+            string[] fields = File.ReadAllLines(DataFile())[0].Split(new string[] { strFormat }, StringSplitOptions.None);
+            dtPreview = new System.Data.DataTable(strCSVFile);
+            for (int i = 0; i < fields.Length; i++)
+            {
+                dtPreview.Columns.Add(bolColName ? fields[i].Trim() : "Column" + (i + 1));
+            }
+        }
+
+        /// <summary>
+        /// Reads the file from txtCSVFolderPath into the preview table, a row per non-empty line
+        /// (the header line left out when bolColName), and shows it in dataGridView_preView.
+        /// Column 0 holds the number and column i the value for Parameter#i.
+        /// </summary>
+        private void ConnectCSV(string strFile)
+        {
+            string[] lines = File.ReadAllLines(Path.Combine(txtCSVFolderPath.Text.Trim(), strFile));
+            for (int i = bolColName ? 1 : 0; i < lines.Length; i++)
+            {
+                if (lines[i].Trim() != string.Empty)
+                {
+                    dtPreview.Rows.Add(lines[i].Split(new string[] { strFormat }, StringSplitOptions.None));
+                }
+            }
+            dataGridView_preView.DataSource = dtPreview;
+        }
+
+        /// <summary>
+        /// The full path of the file chosen for import.
+        /// </summary>
+        private string DataFile()
+        {
+            return Path.Combine(txtCSVFolderPath.Text.Trim(), strCSVFile);
         }
 
         /// <summary>
