@@ -1,0 +1,137 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ReachSMS.Tests
+{
+    /// <summary>
+    /// Jobs 1, 10, 11, 13 and 15 to 18: start, compose, the outbox and the sent items.
+    /// </summary>
+    public class OutboxTests
+    {
+        [Fact]
+        public void StartShowsTheSplashThenTheMainWindowAndClosingItEndsTheRun()
+        {
+            bool splash = false;
+            Form main = null;
+            Timer watch = new Timer { Interval = 100 };
+            watch.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Visible).ToArray())
+                {
+                    splash |= form is global::ReachSMS.Splash;
+                    if (form is global::ReachSMS.ReachSMS)
+                    {
+                        main = form;
+                        form.Close();
+                    }
+                }
+            };
+            watch.Start();
+            typeof(global::ReachSMS.Splash).Assembly.GetType("ReachSMS.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            watch.Dispose();
+
+            Assert.True(splash);
+            Assert.NotNull(main);
+            Assert.True(main.IsDisposed);
+        }
+
+        [Fact]
+        public void ComposeCountsLimitsAndAppendsTheTemplate()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                TextBox message = driver.Get<TextBox>("txtMessage");
+                message.Text = "Dear ";
+                Assert.Equal("5", driver.Text("label24"));
+                Assert.Equal(160, message.MaxLength);
+                driver.Check("LongSMS_enable", true);
+                Assert.Equal(1000, message.MaxLength);
+                driver.Check("LongSMS_enable", false);
+                Assert.Equal(160, message.MaxLength);
+                driver.Get<ComboBox>("custommsg").SelectedItem = "Parameter#2";
+                Assert.Equal("Dear Parameter#2", message.Text);
+            }
+        }
+
+        [Fact]
+        public void CustomMessagesTakeEachNumbersOwnValuesFromThePreview()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                string file = Path.Combine(driver.Folder, "owed.csv");
+                File.WriteAllLines(file, new[] { "15550000001,Alice,10", "15550000002,Bob,20" });
+                driver.Click("button3");
+                driver.Answers.Enqueue(file);
+                driver.Click("btnOpenFileDlg");
+                driver.Click("btnImport");
+                driver.Check("Custommessage", true);
+                driver.Get<TextBox>("txtMessage").Text = "Dear Parameter#1, you owe Parameter#2";
+                driver.Click("btnoutbox");
+                driver.WaitFor(() => driver.Dialogs.Contains("Successfully Added in Queue"), "the outbox");
+
+                Assert.Equal(new[] { "Dear Alice, you owe 10", "Dear Bob, you owe 20" }, driver.Rows("dataGridView3").Select(row => row[0]));
+                Assert.Equal(new[] { "15550000001", "15550000002" }, driver.Rows("dataGridView3").Select(row => row[1]));
+                Assert.All(driver.Rows("dataGridView3"), row => Assert.Equal("Waiting", row[2]));
+                Assert.Equal("2", driver.Text("label32"));
+            }
+        }
+
+        [Fact]
+        public void ScheduleAddsWaitingRowsAndClearsTheListAndMessage()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                driver.Get<ListBox>("lstPhoneList").Items.AddRange(new object[] { "111", "222" });
+                driver.Get<TextBox>("txtMessage").Text = "Later";
+                driver.Click("btnTime");
+
+                Assert.Equal(new[] { "Later|111|Waiting", "Later|222|Waiting" }, driver.Rows("dataGridView3").Select(row => string.Join("|", row.Take(3))));
+                Assert.Empty(driver.Get<ListBox>("lstPhoneList").Items);
+                Assert.Equal("", driver.Text("txtMessage"));
+                Assert.True(driver.Get<GroupBox>("groupBox3").Visible);
+                driver.Click("button21");
+                Assert.False(driver.Get<GroupBox>("groupBox3").Visible);
+            }
+        }
+
+        [Fact]
+        public void TheOutboxIsSavedOpenedClearedAndItsSentItemsExported()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                DataGridView outbox = driver.Get<DataGridView>("dataGridView3");
+                DataGridView sent = driver.Get<DataGridView>("dataGridView2");
+                outbox.Rows.Add("Hello", "111", "Waiting", "1/1/2026", "10:00:00");
+                outbox.Rows.Add("Hello", "222", "Delivered", "1/1/2026", "10:00:00", "10:00:05", "/dev/ttyUSB90");
+                sent.Rows.Add("Hello", "222", "Delivered", "1/1/2026", "10:00:05", "/dev/ttyUSB90");
+                string file = Path.Combine(driver.Folder, "day.rms");
+
+                driver.Answers.Enqueue(file);
+                driver.Click("btnAcc");
+                Assert.True(File.Exists(file));
+                Assert.True(File.Exists(Path.Combine(driver.Folder, "Sent", "day.rms")));
+
+                driver.Click("btnClear");
+                driver.Click("button25");
+                Assert.Empty(driver.Rows("dataGridView3"));
+                Assert.Empty(driver.Rows("dataGridView2"));
+                Assert.Equal(new[] { "0", "0", "0", "0", "00:00:00" }, new[] { "label17", "label18", "label20", "label32", "lblTime" }.Select(driver.Text));
+
+                driver.Answers.Enqueue(file);
+                driver.Click("btnOpen");
+                Assert.Equal(new[] { "Hello|111|Waiting|1/1/2026|10:00:00||", "Hello|222|Delivered|1/1/2026|10:00:00|10:00:05|/dev/ttyUSB90" }, driver.Rows("dataGridView3").Select(row => string.Join("|", row)));
+                Assert.Equal(new[] { "Hello|222|Delivered|1/1/2026|10:00:05|/dev/ttyUSB90" }, driver.Rows("dataGridView2").Select(row => string.Join("|", row)));
+
+                File.Delete(@"D:\ss.xls");
+                driver.Click("btnRe");
+                Assert.Equal(new[] { "Message\tPhone Number\tStatus\tDate\tTime\tPort", "Hello\t222\tDelivered\t1/1/2026\t10:00:05\t/dev/ttyUSB90", "\t\t\t\t\t" }, File.ReadAllLines(@"D:\ss.xls"));
+                File.Delete(@"D:\ss.xls");
+                Assert.Empty(driver.Dialogs.Where(text => text != "Save" && text != "Open"));
+            }
+        }
+    }
+}
