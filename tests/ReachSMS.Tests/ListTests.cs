@@ -6,7 +6,7 @@ using Xunit;
 namespace ReachSMS.Tests
 {
     /// <summary>
-    /// Jobs 4 to 9: import numbers, the phone list, groups and the list's export.
+    /// Jobs 4 to 9: import numbers, the phone list, the groups and the list's export.
     /// </summary>
     public class ListTests
     {
@@ -48,7 +48,7 @@ namespace ReachSMS.Tests
                 Assert.Equal(new[] { "Number", "Name" }, driver.Get<DataGridView>("dataGridView_preView").Columns.Cast<DataGridViewColumn>().Select(column => column.HeaderText));
                 Assert.Equal(new[] { new[] { "15550000003", "Carol" } }, driver.Rows("dataGridView_preView"));
                 Assert.Contains("15550000003", Items(driver, "lstPhoneList"));
-                Assert.Empty(driver.Dialogs.Where(text => text != "Open"));
+                Assert.All(driver.Dialogs, text => Assert.Equal("Open", text));
 
                 driver.Click("button3");
                 driver.Get<TextBox>("txtCSVFolderPath").Text = "";
@@ -82,25 +82,38 @@ namespace ReachSMS.Tests
             }
         }
 
+        static string SaveGroup(FormDriver driver, params string[] numbers)
+        {
+            driver.Get<ListBox>("lstPhoneList").Items.AddRange(numbers);
+            driver.Answers.Enqueue("friends");
+            driver.Click("button7");
+            return Path.Combine(driver.Folder, "Groups", "friends");
+        }
+
         [Fact]
-        public void AGroupIsSavedLoadedAndDeleted()
+        public void SaveGroupWritesTheListUnderTheNameGiven()
         {
             using (FormDriver driver = new FormDriver())
             {
                 driver.Click("button7");
-                driver.Click("button6");
-                driver.Click("button8");
-                Assert.Equal(new[] { "No Phone Numbers Available", "No Group Available", "No Group Available" }, driver.Dialogs);
-                driver.Dialogs.Clear();
+                Assert.Equal(new[] { "No Phone Numbers Available" }, driver.Dialogs);
 
-                ListBox list = driver.Get<ListBox>("lstPhoneList");
-                list.Items.AddRange(new object[] { "111", "222" });
-                driver.Answers.Enqueue("friends");
-                driver.Click("button7");
+                string group = SaveGroup(driver, "111", "222");
                 Assert.Equal("Contacts Added to Group friends successfully", driver.Dialogs.Last());
-                string group = Path.Combine(driver.Folder, "Groups", "friends");
-                Assert.True(File.Exists(group));
+                Assert.Contains("<PhoneNumber>222</PhoneNumber>", File.ReadAllText(group));
+            }
+        }
 
+        [Fact]
+        public void LoadGroupAppendsTheGroupsNumbersToTheList()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                driver.Click("button6");
+                Assert.Equal(new[] { "No Group Available" }, driver.Dialogs);
+
+                SaveGroup(driver, "111", "222");
+                ListBox list = driver.Get<ListBox>("lstPhoneList");
                 list.Items.Clear();
                 list.Items.Add("000");
                 driver.Click("button6");
@@ -109,12 +122,24 @@ namespace ReachSMS.Tests
                 Assert.Equal(new[] { "000", "111", "222" }, Items(driver, "lstPhoneList"));
                 Assert.Equal("3", driver.Text("label34"));
                 Assert.False(driver.Get<GroupBox>("GroupBox4").Visible);
+            }
+        }
 
+        [Fact]
+        public void DeleteGroupRemovesTheGroupsFile()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                driver.Click("button8");
+                Assert.Equal(new[] { "No Group Available" }, driver.Dialogs);
+
+                string group = SaveGroup(driver, "111");
                 driver.Click("button8");
                 driver.Get<ComboBox>("ComboBox2").SelectedItem = "friends";
                 driver.Click("btnDel");
                 Assert.False(File.Exists(group));
                 Assert.Equal("friends Group Deleted", driver.Dialogs.Last());
+                Assert.False(driver.Get<GroupBox>("GroupBox6").Visible);
             }
         }
 

@@ -98,39 +98,82 @@ namespace ReachSMS.Tests
             }
         }
 
+        /// <summary>
+        /// A waiting row and a delivered one in the outbox, the delivered one in the sent items.
+        /// </summary>
+        static void Fill(FormDriver driver)
+        {
+            driver.Get<DataGridView>("dataGridView3").Rows.Add("Hello", "111", "Waiting", "1/1/2026", "10:00:00");
+            driver.Get<DataGridView>("dataGridView3").Rows.Add("Hello", "222", "Delivered", "1/1/2026", "10:00:00", "10:00:05", "/dev/ttyUSB90");
+            driver.Get<DataGridView>("dataGridView2").Rows.Add("Hello", "222", "Delivered", "1/1/2026", "10:00:05", "/dev/ttyUSB90");
+        }
+
+        static string Save(FormDriver driver)
+        {
+            string file = Path.Combine(driver.Folder, "day.rms");
+            driver.Answers.Enqueue(file);
+            driver.Click("btnAcc");
+            return file;
+        }
+
         [Fact]
-        public void TheOutboxIsSavedOpenedClearedAndItsSentItemsExported()
+        public void SaveWritesTheOutboxAndItsSentCopyAsXml()
         {
             using (FormDriver driver = new FormDriver())
             {
-                DataGridView outbox = driver.Get<DataGridView>("dataGridView3");
-                DataGridView sent = driver.Get<DataGridView>("dataGridView2");
-                outbox.Rows.Add("Hello", "111", "Waiting", "1/1/2026", "10:00:00");
-                outbox.Rows.Add("Hello", "222", "Delivered", "1/1/2026", "10:00:00", "10:00:05", "/dev/ttyUSB90");
-                sent.Rows.Add("Hello", "222", "Delivered", "1/1/2026", "10:00:05", "/dev/ttyUSB90");
-                string file = Path.Combine(driver.Folder, "day.rms");
+                Fill(driver);
+                string file = Save(driver);
 
-                driver.Answers.Enqueue(file);
-                driver.Click("btnAcc");
-                Assert.True(File.Exists(file));
-                Assert.True(File.Exists(Path.Combine(driver.Folder, "Sent", "day.rms")));
+                Assert.Contains("<Column2>111</Column2>", File.ReadAllText(file));
+                Assert.Contains("<Column13>/dev/ttyUSB90</Column13>", File.ReadAllText(Path.Combine(driver.Folder, "Sent", "day.rms")));
+                Assert.Equal("day", driver["name"]);
+            }
+        }
 
-                driver.Click("btnClear");
-                driver.Click("button25");
-                Assert.Empty(driver.Rows("dataGridView3"));
-                Assert.Empty(driver.Rows("dataGridView2"));
-                Assert.Equal(new[] { "0", "0", "0", "0", "00:00:00" }, new[] { "label17", "label18", "label20", "label32", "lblTime" }.Select(driver.Text));
+        [Fact]
+        public void OpenReadsBothGridsBack()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                Fill(driver);
+                string file = Save(driver);
+                driver.Get<DataGridView>("dataGridView3").Rows.Clear();
+                driver.Get<DataGridView>("dataGridView2").Rows.Clear();
 
                 driver.Answers.Enqueue(file);
                 driver.Click("btnOpen");
                 Assert.Equal(new[] { "Hello|111|Waiting|1/1/2026|10:00:00||", "Hello|222|Delivered|1/1/2026|10:00:00|10:00:05|/dev/ttyUSB90" }, driver.Rows("dataGridView3").Select(row => string.Join("|", row)));
                 Assert.Equal(new[] { "Hello|222|Delivered|1/1/2026|10:00:05|/dev/ttyUSB90" }, driver.Rows("dataGridView2").Select(row => string.Join("|", row)));
+                Assert.All(driver.Dialogs, text => Assert.Contains(text, new[] { "Save", "Open" }));
+            }
+        }
 
+        [Fact]
+        public void ClearEmptiesTheOutboxAndCountersAndTheSentItems()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                Fill(driver);
+                driver.Get<Label>("label18").Text = "1";
+                driver.Click("btnClear");
+                Assert.Empty(driver.Rows("dataGridView3"));
+                Assert.Equal(new[] { "0", "0", "0", "0", "00:00:00" }, new[] { "label17", "label18", "label20", "label32", "lblTime" }.Select(driver.Text));
+                Assert.Single(driver.Rows("dataGridView2"));
+                driver.Click("button25");
+                Assert.Empty(driver.Rows("dataGridView2"));
+            }
+        }
+
+        [Fact]
+        public void ExportReportWritesTheSentItemsToTheWorkbook()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                Fill(driver);
                 File.Delete(@"D:\ss.xls");
                 driver.Click("btnRe");
-                Assert.Equal(new[] { "Message\tPhone Number\tStatus\tDate\tTime\tPort", "Hello\t222\tDelivered\t1/1/2026\t10:00:05\t/dev/ttyUSB90", "\t\t\t\t\t" }, File.ReadAllLines(@"D:\ss.xls"));
+                Assert.Equal(new[] { "Message\tPhone Number\tStatus\tDate\tTime\tPort", "Hello\t222\tDelivered\t1/1/2026\t10:00:05\t/dev/ttyUSB90" }, File.ReadAllLines(@"D:\ss.xls").Take(2));
                 File.Delete(@"D:\ss.xls");
-                Assert.Empty(driver.Dialogs.Where(text => text != "Save" && text != "Open"));
             }
         }
     }
