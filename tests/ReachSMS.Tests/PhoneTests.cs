@@ -48,6 +48,7 @@ namespace ReachSMS.Tests
 
                 Assert.All(driver.Rows("dataGridView3"), row => Assert.Equal("Delivered", row[2]));
                 Assert.Equal(3, driver.Rows("dataGridView2").Count);
+                driver.WaitFor(() => phone.Sms().Count == 4, "the phone's lines");
                 Assert.Equal(new[]
                 {
                     "SMS to +15551110001: Short one",
@@ -113,6 +114,7 @@ namespace ReachSMS.Tests
 
                 driver.SendBehindLicence();
                 driver.WaitFor(() => driver.Text("label18") == "3", "three sent");
+                driver.WaitFor(() => first.Sms().Count + second.Sms().Count == 3, "the phones' lines");
                 Assert.Equal(new[] { "SMS to +15551110001: Queued", "SMS to +15551110003: Queued" }, first.Sms());
                 Assert.Equal(new[] { "SMS to +15551110002: Queued" }, second.Sms());
             }
@@ -137,6 +139,7 @@ namespace ReachSMS.Tests
                 driver.WaitFor(() => driver.Text("label18") == "1", "one sent");
                 driver.Click("button18");
                 driver.WaitFor(() => driver.Get<Button>("btnSendSMS").Enabled, "the workers to stop");
+                driver.WaitFor(() => phone.Sms().Count > 0, "the phone's line");
                 Assert.InRange(phone.Sms().Count, 1, 2);
                 Assert.Contains(driver.Rows("dataGridView3"), row => row[2] == "Waiting");
                 Assert.False(driver.Get<Button>("button18").Enabled);
