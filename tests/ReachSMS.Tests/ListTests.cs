@@ -153,6 +153,11 @@ namespace ReachSMS.Tests
                 driver.Click("label26");
                 Assert.Equal(new[] { "111", "222", "333" }, File.ReadAllLines(@"D:\Randam1.xls"));
                 File.Delete(@"D:\Randam1.xls");
+
+                driver.Get<ListBox>("lstPhoneList").Items.RemoveAt(2);
+                driver.Click("btnoutbox");
+                driver.WaitFor(() => driver.Dialogs.Contains("Successfully Added in Queue"), "the outbox after an export");
+                Assert.Equal(2, driver.Rows("dataGridView3").Count);
             }
         }
     }

@@ -1069,7 +1069,7 @@ namespace ReachSMS
             dataGridView3.Rows[r].Cells[4].Value = System.DateTime.Now.ToLongTimeString();
             r += 1;
             label32.Text = r.ToString();
-            toolStrip1.Value = c1;
+            toolStrip1.Value = position;
         }
 
         /// <summary>
