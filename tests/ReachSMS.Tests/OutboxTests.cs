@@ -145,6 +145,9 @@ namespace ReachSMS.Tests
                 Assert.Equal(new[] { "Hello|111|Waiting|1/1/2026|10:00:00||", "Hello|222|Delivered|1/1/2026|10:00:00|10:00:05|/dev/ttyUSB90" }, driver.Rows("dataGridView3").Select(row => string.Join("|", row)));
                 Assert.Equal(new[] { "Hello|222|Delivered|1/1/2026|10:00:05|/dev/ttyUSB90" }, driver.Rows("dataGridView2").Select(row => string.Join("|", row)));
                 Assert.All(driver.Dialogs, text => Assert.Contains(text, new[] { "Save", "Open" }));
+
+                driver.Outbox("After open", "333");
+                Assert.Equal(new[] { "Hello|111|Waiting", "Hello|222|Delivered", "After open|333|Waiting" }, driver.Rows("dataGridView3").Select(row => string.Join("|", row.Take(3))));
             }
         }
 

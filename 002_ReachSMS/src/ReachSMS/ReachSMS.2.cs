@@ -131,6 +131,7 @@ namespace ReachSMS
                 row = dt.Rows[m];
                 dataGridView3.Rows.Add(row.ItemArray);
             }
+            r = dataGridView3.Rows.Count - 1;
             // This requires a file of the same name in SentDirPath. ReadXmlSchema on a missing
             // path throws here, after the outbox grid has already been refilled.
             string path1 = SentDirPath + name;
@@ -229,7 +230,7 @@ namespace ReachSMS
             {
                 dataGridView3.Rows.Add();
                 // r is the form-wide index of the next outbox row. It keeps growing across calls
-                // and is reset only by btnClear_Click.
+                // and is reset by btnClear_Click and btnOpen_Click.
                 dataGridView3.Rows[r].Cells[0].Value = txtMessage.Text;
                 dataGridView3.Rows[r].Cells[1].Value = lstPhoneList.Items[i].ToString();
                 dataGridView3.Rows[r].Cells[2].Value = "Waiting";
