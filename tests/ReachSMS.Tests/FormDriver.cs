@@ -177,29 +177,51 @@ namespace ReachSMS.Tests
         }
 
         /// <summary>
+        /// The dialog opened last, or null. Message boxes that the program's worker threads show
+        /// join Application.OpenForms at any moment: a look that one of them interrupts finds none,
+        /// and the next tick looks again.
+        /// </summary>
+        static Form OpenDialog()
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().ToArray().LastOrDefault(form => form.Visible && !(form is global::ReachSMS.ReachSMS));
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Answers the dialog opened last; one still open at the next tick is answered again, with
         /// the same answer (a file dialog shown again is a new one). The button is pressed after the tick, so that a dialog which it opens
-        /// is answered too.
+        /// is answered too. A dialog closes on its own thread, so the answers kept are locked.
         /// </summary>
         void AnswerDialogs(object sender, EventArgs e)
         {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Visible && !(form is global::ReachSMS.ReachSMS));
+            Form dialog = OpenDialog();
             if (dialog == null)
             {
                 return;
             }
-            if (!answers.ContainsKey(dialog))
+            string answer;
+            lock (answers)
             {
-                answers[dialog] = Answers.Count > 0 ? Answers.Dequeue() : null;
-                dialog.VisibleChanged += (hidden, args) => answers.Remove((Form)hidden);
-                FieldInfo message = dialog.GetType().GetField("msgbox_text", Members);
-                Dialogs.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
+                if (!answers.ContainsKey(dialog))
+                {
+                    answers[dialog] = Answers.Count > 0 ? Answers.Dequeue() : null;
+                    dialog.VisibleChanged += (hidden, args) => { lock (answers) answers.Remove((Form)hidden); };
+                    FieldInfo message = dialog.GetType().GetField("msgbox_text", Members);
+                    Dialogs.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
+                }
+                answer = answers[dialog];
             }
             List<Control> controls = Descendants(dialog).ToList();
             Control box = controls.FirstOrDefault(control => control is TextBox || (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown));
-            if (box != null && answers[dialog] != null)
+            if (box != null && answer != null)
             {
-                box.Text = answers[dialog];
+                box.Text = answer;
             }
             IButtonControl accept = dialog.AcceptButton ?? controls.OfType<Button>().First();
             dialog.BeginInvoke(new MethodInvoker(accept.PerformClick));
@@ -210,11 +232,25 @@ namespace ReachSMS.Tests
             return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
         }
 
+        /// <summary>
+        /// Answers what is still open, such as a message box that a worker thread showed as the
+        /// test failed, until none has been open for 300 ms, before the timer stops: no dialog is
+        /// left for the next test.
+        /// </summary>
         public void Dispose()
         {
             foreach (SerialPort open in (List<SerialPort>)this["portList"])
             {
                 open.Close();
+            }
+            DateTime end = DateTime.Now.AddSeconds(10);
+            for (DateTime quiet = DateTime.Now.AddMilliseconds(300); DateTime.Now < quiet && DateTime.Now < end; Thread.Sleep(20))
+            {
+                if (OpenDialog() != null)
+                {
+                    quiet = DateTime.Now.AddMilliseconds(300);
+                }
+                Application.DoEvents();
             }
             timer.Dispose();
             Form.Dispose();
