@@ -108,9 +108,9 @@ namespace ReachSMS.Tests
             driver.Get<DataGridView>("dataGridView2").Rows.Add("Hello", "222", "Delivered", "1/1/2026", "10:00:05", "/dev/ttyUSB90");
         }
 
-        static string Save(FormDriver driver)
+        static string Save(FormDriver driver, string name = "day.rms")
         {
-            string file = Path.Combine(driver.Folder, "day.rms");
+            string file = Path.Combine(driver.Folder, name);
             driver.Answers.Enqueue(file);
             driver.Click("btnAcc");
             return file;
@@ -148,6 +148,14 @@ namespace ReachSMS.Tests
 
                 driver.Outbox("After open", "333");
                 Assert.Equal(new[] { "Hello|111|Waiting", "Hello|222|Delivered", "After open|333|Waiting" }, driver.Rows("dataGridView3").Select(row => string.Join("|", row.Take(3))));
+
+                driver.Get<DataGridView>("dataGridView2").Rows.Clear();
+                file = Save(driver, "queue.rms");
+                driver.Get<DataGridView>("dataGridView3").Rows.Clear();
+                driver.Answers.Enqueue(file);
+                driver.Click("btnOpen");
+                Assert.Equal(new[] { "Hello|111|Waiting", "Hello|222|Delivered", "After open|333|Waiting" }, driver.Rows("dataGridView3").Select(row => string.Join("|", row.Take(3))));
+                Assert.Empty(driver.Rows("dataGridView2"));
             }
         }
 

@@ -49,7 +49,7 @@ namespace ReachSMS
                     }
                     x.Rows.Add(dr);
                 }
-                x.WriteXml(sw);
+                x.WriteXml(sw, XmlWriteMode.WriteSchema);
                 sw.Close();
 
                 if (!Directory.Exists(SentDirPath))
@@ -78,7 +78,7 @@ namespace ReachSMS
                     }
                     x1.Rows.Add(dr1);
                 }
-                x1.WriteXml(sw1);
+                x1.WriteXml(sw1, XmlWriteMode.WriteSchema);
                 sw1.Close();
             }
             // Only the part before the first dot is kept, so "list.rms" becomes "list". If the
