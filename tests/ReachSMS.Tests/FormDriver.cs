@@ -117,6 +117,22 @@ namespace ReachSMS.Tests
         }
 
         /// <summary>
+        /// Waits until the message box with this text has been answered and closed. The program
+        /// shows its message boxes on worker threads; while one closes, the form's messages are not
+        /// pumped, since Mono's text drawing (libgdiplus and Pango) must not run on two threads at
+        /// once.
+        /// </summary>
+        public void WaitForDialog(string text, string what)
+        {
+            WaitFor(() => Dialogs.Contains(text), what);
+            for (DateTime end = DateTime.Now.AddSeconds(60); OpenDialog() != null; AnswerDialogs(this, EventArgs.Empty))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what + " to close");
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>
         /// Lists only the given ports for Detect: /dev/ttyS0 is these machines' console and must
         /// never be opened.
         /// </summary>
@@ -145,7 +161,8 @@ namespace ReachSMS.Tests
             Get<TextBox>("txtMessage").Text = message;
             int rows = Rows("dataGridView3").Count;
             Click("btnoutbox");
-            WaitFor(() => Rows("dataGridView3").Count == rows + numbers.Length && Dialogs.Contains("Successfully Added in Queue"), "the outbox");
+            WaitForDialog("Successfully Added in Queue", "the outbox");
+            Assert.Equal(rows + numbers.Length, Rows("dataGridView3").Count);
             Dialogs.Clear();
             Get<ListBox>("lstPhoneList").Items.Clear();
         }
@@ -275,7 +292,7 @@ namespace ReachSMS.Tests
         {
             Link = "/dev/ttyUSB9" + index;
             Number = "+1555000000" + index;
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GsmPhone.exe");
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(Phone).Assembly.Location), "GsmPhone.exe");
             ProcessStartInfo start = new ProcessStartInfo("mono", exe + " " + Link + " " + Number + " " + ServiceCentre);
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;

@@ -76,7 +76,7 @@ namespace ReachSMS.Tests
                 driver.Check("Removedupli_chk", true);
                 driver.Get<TextBox>("txtMessage").Text = "Once each";
                 driver.Click("btnoutbox");
-                driver.WaitFor(() => driver.Dialogs.Contains("Successfully Added in Queue"), "the outbox");
+                driver.WaitForDialog("Successfully Added in Queue", "the outbox");
                 Assert.Equal(new[] { "111", "222", "333" }, driver.Rows("dataGridView3").Select(row => row[1]));
                 Assert.Equal(new[] { "111", "222", "333" }, Items(driver, "lstPhoneList"));
             }
@@ -156,7 +156,7 @@ namespace ReachSMS.Tests
 
                 driver.Get<ListBox>("lstPhoneList").Items.RemoveAt(2);
                 driver.Click("btnoutbox");
-                driver.WaitFor(() => driver.Dialogs.Contains("Successfully Added in Queue"), "the outbox after an export");
+                driver.WaitForDialog("Successfully Added in Queue", "the outbox after an export");
                 Assert.Equal(2, driver.Rows("dataGridView3").Count);
             }
         }

@@ -71,7 +71,7 @@ namespace ReachSMS.Tests
                 driver.Check("Custommessage", true);
                 driver.Get<TextBox>("txtMessage").Text = "Dear Parameter#1, you owe Parameter#2";
                 driver.Click("btnoutbox");
-                driver.WaitFor(() => driver.Dialogs.Contains("Successfully Added in Queue"), "the outbox");
+                driver.WaitForDialog("Successfully Added in Queue", "the outbox");
 
                 Assert.Equal(new[] { "Dear Alice, you owe 10", "Dear Bob, you owe 20" }, driver.Rows("dataGridView3").Select(row => row[0]));
                 Assert.Equal(new[] { "15550000001", "15550000002" }, driver.Rows("dataGridView3").Select(row => row[1]));

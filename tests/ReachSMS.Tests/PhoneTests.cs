@@ -101,15 +101,16 @@ namespace ReachSMS.Tests
 
                 driver.Dialogs.Clear();
                 driver.Click("btnQueueOk");
-                driver.WaitFor(() => driver.Dialogs.Count == 1, "the message");
-                Assert.Equal("Choose a phone to move the message to Queue", driver.Dialogs[0]);
+                driver.WaitForDialog("Choose a phone to move the message to Queue", "the message");
+                Assert.Single(driver.Dialogs);
 
                 driver.Dialogs.Clear();
                 driver.Click("btnoutbox");
                 driver.Get<CheckedListBox>("clbQueuePhones").SetItemChecked(0, true);
                 driver.Get<CheckedListBox>("clbQueuePhones").SetItemChecked(1, true);
                 driver.Click("btnQueueOk");
-                driver.WaitFor(() => driver.Dialogs.Contains("Successfully Added in Queue"), "the queue");
+                driver.WaitForDialog("Successfully Added in Queue", "the queue");
+                driver.WaitFor(() => driver.Text("label32") == "3", "the queued count");
                 Assert.Equal(new[] { first.Link, second.Link, first.Link }, driver.Rows("dataGridView3").Select(row => row[6]));
 
                 driver.SendBehindLicence();
