@@ -118,17 +118,27 @@ namespace ReachSMS.Tests
 
         /// <summary>
         /// Waits until the message box with this text has been answered and closed. The program
-        /// shows its message boxes on worker threads; while one closes, the form's messages are not
-        /// pumped, since Mono's text drawing (libgdiplus and Pango) must not run on two threads at
-        /// once.
+        /// shows its message boxes on worker threads, and Mono's drawing (libgdiplus, Pango, Xlib)
+        /// must not run on two threads at once: the form's messages are pumped only after 300 ms
+        /// with no dialog open, which is what a worker that calls Invoke needs, and not while one is.
         /// </summary>
         public void WaitForDialog(string text, string what)
         {
-            WaitFor(() => Dialogs.Contains(text), what);
-            for (DateTime end = DateTime.Now.AddSeconds(60); OpenDialog() != null; AnswerDialogs(this, EventArgs.Empty))
+            DateTime end = DateTime.Now.AddSeconds(60);
+            for (int quiet = 0; !Dialogs.Contains(text) || OpenDialog() != null; quiet++, Thread.Sleep(20))
             {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what + " to close");
-                Thread.Sleep(100);
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                if (OpenDialog() != null)
+                {
+                    AnswerDialogs(this, EventArgs.Empty);
+                    Thread.Sleep(100);
+                    quiet = 0;
+                }
+                else if (quiet >= 15)
+                {
+                    Application.DoEvents();
+                    quiet = 0;
+                }
             }
         }
 
