@@ -100,17 +100,17 @@ namespace ReachSMS.Tests
                 Assert.Equal(new[] { first.Number, second.Number }, driver.Get<CheckedListBox>("clbQueuePhones").Items.Cast<string>());
 
                 driver.Dialogs.Clear();
-                driver.Click("btnQueueOk");
-                driver.WaitForDialog("Choose a phone to move the message to Queue", "the message");
+                driver.Get<Button>("btnQueueOk").PerformClick();
+                driver.WaitForDialog("Choose a phone to move the message to Queue", "the message", false);
                 Assert.Single(driver.Dialogs);
 
                 driver.Dialogs.Clear();
                 driver.Click("btnoutbox");
                 driver.Get<CheckedListBox>("clbQueuePhones").SetItemChecked(0, true);
                 driver.Get<CheckedListBox>("clbQueuePhones").SetItemChecked(1, true);
-                driver.Click("btnQueueOk");
-                driver.WaitForDialog("Successfully Added in Queue", "the queue");
-                driver.WaitFor(() => driver.Text("label32") == "3", "the queued count");
+                driver.Get<Button>("btnQueueOk").PerformClick();
+                driver.WaitForDialog("Successfully Added in Queue", "the queue", false);
+                driver.WaitFor(() => driver.Text("label32") == "3", "the queued count", false);
                 Assert.Equal(new[] { first.Link, second.Link, first.Link }, driver.Rows("dataGridView3").Select(row => row[6]));
 
                 driver.SendBehindLicence();
