@@ -225,9 +225,9 @@ namespace PDUMessageLib
 
                     foreach (char ch in value)
                     {
-                        // Only the low 7 bits are intended; a character above 127 yields more than
-                        // 7 binary digits and is not truncated here.
-                        charValue = Convert.ToInt32(ch);//represent the byte
+                        // Only the low 7 bits are kept, so a character above 127 still takes
+                        // exactly 7 binary digits.
+                        charValue = Convert.ToInt32(ch) & 0x7F;//represent the byte
 
                         string sevenBit = Convert.ToString(charValue, 2);
 
@@ -327,8 +327,8 @@ namespace PDUMessageLib
             //we need to set this for long messages
             UserDataHeaderIndicator = 0x40;
 
-            // The fixed seed makes the concatenation reference the same on every call.
-            Random random = new Random(1);
+            // A fresh seed on every call gives each long message its own concatenation reference.
+            Random random = new Random(Guid.NewGuid().GetHashCode());
 
             int currentMessageID = random.Next(65536);
             string currentPartialMessage = string.Empty;

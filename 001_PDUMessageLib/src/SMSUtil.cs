@@ -55,11 +55,11 @@ namespace PDUMessageLib
             int phoneNumberIndicator;
 
             // The service centre length counts octets plus the type byte; the destination length
-            // counts digits, including any F filler.
+            // counts digits, without the F filler.
             if (type == PhoneNumber.ServiceCenter)
                 phoneNumberIndicator = phoneNumber.Length / 2 + 1; //length indicator
             else
-                phoneNumberIndicator = phoneNumber.Length;
+                phoneNumberIndicator = phoneNumber.Replace("F", "").Length;
 
             // Example: "+1234" becomes "1234", swapped to "2143"; as a destination it gives "04" +
             // "91" + "2143".

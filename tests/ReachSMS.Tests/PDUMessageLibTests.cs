@@ -51,9 +51,10 @@ namespace ReachSMS.Tests
         [Fact]
         public void ShortMessagesPackSevenBitTextOrCarryUcs2()
         {
-            Assert.Equal("07915155990900F011000C915155001011F10000FF0AE8329BFD4697D9EC37", Parts(MessageCodingSchema.DefaultAlphabet, "hellohello").Single().Message);
+            Assert.Equal("07915155990900F011000B915155001011F10000FF0AE8329BFD4697D9EC37", Parts(MessageCodingSchema.DefaultAlphabet, "hellohello").Single().Message);
+            Assert.EndsWith(" au lait", Decode(Parts(MessageCodingSchema.DefaultAlphabet, "caf\u00e9 au lait").Single()));
             MessagePart ucs2 = Parts(MessageCodingSchema.UCS2, "Hi\u0416").Single();
-            Assert.Equal("07915155990900F011000C915155001011F10008FF0600480069" + "0416", ucs2.Message);
+            Assert.Equal("07915155990900F011000B915155001011F10008FF0600480069" + "0416", ucs2.Message);
             Assert.Equal(20, ucs2.Length);
         }
 
@@ -62,10 +63,12 @@ namespace ReachSMS.Tests
         {
             List<MessagePart> sevenBit = Parts(MessageCodingSchema.DefaultAlphabet, new string('x', 167));
             List<MessagePart> ucs2 = Parts(MessageCodingSchema.UCS2, new string('x', 70));
-            string header = "0C915155001011F10000FF";
+            string header = "0B915155001011F10000FF";
 
             Assert.Equal(new[] { "A0", "17" }, sevenBit.Select(part => part.Message.Substring(20 + header.Length, 2)));
             Assert.Equal(new[] { "8B", "0F" }, ucs2.Select(part => part.Message.Substring(20 + header.Length, 2)));
+            // Another message of the same text gets its own concatenation reference.
+            Assert.NotEqual(sevenBit[0].Message, Parts(MessageCodingSchema.DefaultAlphabet, new string('x', 167))[0].Message);
             foreach (List<MessagePart> parts in new[] { sevenBit, ucs2 })
             {
                 Assert.All(parts, part => Assert.Equal("51", part.Message.Substring(16, 2)));
@@ -91,12 +94,23 @@ namespace ReachSMS.Tests
             Assert.Equal("11", parts.Single().Message.Substring(16, 2));
         }
 
+        /// <summary>
+        /// GSM 03.40's relative validity: (VP + 1) x 5 min up to 143, then 12 h + (VP - 143) x 30
+        /// min up to 167, then (VP - 166) days.
+        /// </summary>
+        [Fact]
+        public void ValidityPeriodsEncodeTheDurationsTheyAreNamedFor()
+        {
+            MessageValidityPeriod[] periods = { MessageValidityPeriod.OneHour, MessageValidityPeriod.ThreeHours, MessageValidityPeriod.SixHours, MessageValidityPeriod.TwelveHours, MessageValidityPeriod.OneDay, MessageValidityPeriod.OneWeek };
+            Assert.Equal(new double[] { 1, 3, 6, 12, 24, 168 }, periods.Select(period => (int)period).Select(vp => vp <= 143 ? (vp + 1) * 5 / 60.0 : vp <= 167 ? 12 + (vp - 143) / 2.0 : (vp - 166) * 24));
+        }
+
         [Fact]
         public void NumbersAreSwappedInPairsWithTheirTypeAndLength()
         {
             Assert.Equal("0c91214365870921", SMSUtil.EncodePhoneNumber("+123456789012", PhoneNumber.DestinationNumber));
             Assert.Equal("0a819011325476", SMSUtil.EncodePhoneNumber("0911234567", PhoneNumber.DestinationNumber));
-            Assert.EndsWith("812143F5", SMSUtil.EncodePhoneNumber("12345", PhoneNumber.DestinationNumber));
+            Assert.Equal("05812143F5", SMSUtil.EncodePhoneNumber("12345", PhoneNumber.DestinationNumber));
             Assert.Equal("07915155990900F0", SMSUtil.EncodePhoneNumber("+15559990000", PhoneNumber.ServiceCenter));
         }
     }
