@@ -31,6 +31,13 @@ namespace Microsoft.Office.Interop.Excel
         {
             get { return ((_Worksheet)Workbooks.Active.Sheets["Sheet1"]).Cells; }
         }
+
+        /// <summary>
+        /// No Excel process runs behind this stand-in, so there is nothing to end.
+        /// </summary>
+        public void Quit()
+        {
+        }
     }
 
     public class ApplicationClass : Application

@@ -127,8 +127,7 @@ namespace ReachSMS.Tests
         /// shows its message boxes on worker threads, and Mono's drawing (libgdiplus, Pango, Xlib)
         /// must not run on two threads at once: the form's messages are pumped only after 300 ms
         /// with no dialog open, which is what a worker that calls Invoke needs, and not while one is.
-        /// With pump false they are never pumped, for a worker that changes the form's controls on
-        /// its own thread (MoveMessageToOutbox).
+        /// With pump false they are never pumped.
         /// </summary>
         public void WaitForDialog(string text, string what, bool pump = true)
         {
@@ -199,6 +198,7 @@ namespace ReachSMS.Tests
             this["failCount"] = 0;
             this["currentMessageIndex"] = 0;
             this["msgEndInd"] = rows + 1;
+            this["runningWorkers"] = ((List<SerialPort>)this["portList"]).Count;
             DoWorkEventHandler send = (DoWorkEventHandler)Delegate.CreateDelegate(typeof(DoWorkEventHandler), Form, "bwAsync_SendMSG");
             List<BackgroundWorker> workers = new List<BackgroundWorker>();
             foreach (SerialPort sendingPort in (List<SerialPort>)this["portList"])

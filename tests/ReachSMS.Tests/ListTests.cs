@@ -135,6 +135,8 @@ namespace ReachSMS.Tests
 
                 string group = SaveGroup(driver, "111");
                 driver.Click("button8");
+                driver.Click("btnDel");
+                Assert.True(File.Exists(group));
                 driver.Get<ComboBox>("ComboBox2").SelectedItem = "friends";
                 driver.Click("btnDel");
                 Assert.False(File.Exists(group));

@@ -185,6 +185,11 @@ namespace ReachSMS.Tests
                 driver.Click("btnRe");
                 Assert.Equal(new[] { "Message\tPhone Number\tStatus\tDate\tTime\tPort", "Hello\t222\tDelivered\t1/1/2026\t10:00:05\t/dev/ttyUSB90" }, File.ReadAllLines(@"D:\ss.xls").Take(2));
                 File.Delete(@"D:\ss.xls");
+
+                Directory.CreateDirectory(@"D:\ss.xls");
+                driver.Click("btnRe");
+                Directory.Delete(@"D:\ss.xls");
+                Assert.Single(driver.Dialogs);
             }
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
@@ -101,16 +102,18 @@ namespace ReachSMS.Tests
 
                 driver.Dialogs.Clear();
                 driver.Get<Button>("btnQueueOk").PerformClick();
-                driver.WaitForDialog("Choose a phone to move the message to Queue", "the message", false);
+                driver.WaitForDialog("Choose a phone to move the message to Queue", "the message");
                 Assert.Single(driver.Dialogs);
 
                 driver.Dialogs.Clear();
                 driver.Click("btnoutbox");
                 driver.Get<CheckedListBox>("clbQueuePhones").SetItemChecked(0, true);
                 driver.Get<CheckedListBox>("clbQueuePhones").SetItemChecked(1, true);
+                Control.CheckForIllegalCrossThreadCalls = true;
                 driver.Get<Button>("btnQueueOk").PerformClick();
-                driver.WaitForDialog("Successfully Added in Queue", "the queue", false);
-                driver.WaitFor(() => driver.Text("label32") == "3", "the queued count", false);
+                driver.WaitForDialog("Successfully Added in Queue", "the queue");
+                Control.CheckForIllegalCrossThreadCalls = false;
+                Assert.Equal("3", driver.Text("label32"));
                 Assert.Equal(new[] { first.Link, second.Link, first.Link }, driver.Rows("dataGridView3").Select(row => row[6]));
 
                 driver.SendBehindLicence();
@@ -118,6 +121,24 @@ namespace ReachSMS.Tests
                 driver.WaitFor(() => first.Sms().Count + second.Sms().Count == 3, "the phones' lines");
                 Assert.Equal(new[] { "SMS to +15551110001: Queued", "SMS to +15551110003: Queued" }, first.Sms());
                 Assert.Equal(new[] { "SMS to +15551110002: Queued" }, second.Sms());
+            }
+        }
+
+        [Fact]
+        public void ASendFailsOnAPortThatIsClosedOrFailsMidReply()
+        {
+            string message = "Hi";
+            Assert.False(new clsSMS().sendMsg(new SerialPort("/dev/ttyUSB99"), "+15550001111", ref message));
+            Assert.Equal("Failed to Set Message Length", message);
+
+            using (Phone phone = new Phone(0))
+            {
+                SerialPort port = new clsSMS().OpenPort(phone.Link, 9600, 8, 500, 500);
+                object pdu = Activator.CreateInstance(typeof(clsSMS).Assembly.GetType("ReachSMS.PDUSMS"), port);
+                phone.Freeze();
+                // Mono's ReadExisting throws when the read timeout passes with nothing to read.
+                Assert.StartsWith("ERROR", (string)pdu.GetType().GetMethod("ExecCommand").Invoke(pdu, new object[] { port, "AT", 5, "Failed" }));
+                port.Close();
             }
         }
 

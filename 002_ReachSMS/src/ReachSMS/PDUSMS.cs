@@ -30,11 +30,12 @@ namespace ReachSMS
     {
       string result = string.Empty;
       // Expects the number between the first and last double quote, e.g. +CSCA: "123",145 gives
-      // +123. A reply with no quotes makes Substring throw.
+      // +123. A reply without two quotes leaves the number empty, so only the plus remains.
       string resp = ExecCommand(port, "AT+CSCA?", 300, "Failed to Get ServiceCenter Number.");
       int indx1 = resp.IndexOf("\"");
       int indx2 = resp.LastIndexOf("\"");
-      result = resp.Substring(indx1 + 1, indx2 - indx1 - 1);
+      if (indx2 > indx1)
+        result = resp.Substring(indx1 + 1, indx2 - indx1 - 1);
       if (!result.StartsWith("+"))
         result = "+" + result;
       return result;
@@ -60,8 +61,8 @@ namespace ReachSMS
 
           resp = ExecCommand(port, cmd, 300, "Failed to Set Message Length");
           // On an exception ExecCommand returns the error text it was given, so this compares
-          // against that same text.
-          if (resp.Equals("Failed to Set Message Length"))
+          // against that same text; an ERROR reply fails the same way.
+          if (resp.Equals("Failed to Set Message Length") || resp.Contains("ERROR"))
           {
             Message = "Failed to Set Message Length";
             return isSend;
@@ -76,7 +77,7 @@ namespace ReachSMS
             {
               isSend = true;
             }
-            else if (resp.Contains("ERROR"))
+            else if (resp.Contains("ERROR") || resp.Equals("Failed to send message"))
             {
               isSend = false;
               return isSend;
@@ -115,8 +116,8 @@ namespace ReachSMS
     }
 
     /// <summary>
-    /// Polls every 100 ms until OK, the "&gt; " input prompt or ERROR arrives. Exceptions come back
-    /// as message text instead of being thrown.
+    /// Polls every 100 ms until OK, the "&gt; " input prompt or ERROR arrives. A timeout, or an
+    /// exception, comes back as a reply holding ERROR instead of being thrown.
     /// </summary>
     public string ReadResponse(SerialPort port, int timeout)
     {
@@ -132,10 +133,12 @@ namespace ReachSMS
           buffer += t;
 
 
+          // dt2 moves on 1 ms for each poll that reads nothing, so timeout counts silent polls:
+          // 300 gives up after 300 of them, some 30 s.
           if (t == "")
           {
             dt2 = dt2.AddMilliseconds(1);
-            if (dt2.Subtract(dt1).Minutes > 2000)
+            if (dt2.Subtract(dt1).TotalMilliseconds > timeout)
             {
               buffer = "ERROR";
               break;
@@ -145,7 +148,7 @@ namespace ReachSMS
       }
       catch (Exception ex)
       {
-        return ex.Message;
+        return "ERROR: " + ex.Message;
       }
       return buffer;
     }

@@ -183,12 +183,17 @@ namespace ReachSMS
             //Create file if Not Exists
             try
             {
-                // OpenWrite creates the file if it does not exist; any failure here is ignored.
+                // OpenWrite creates the file if it does not exist; a failure is shown and ends the
+                // export.
                 System.IO.FileStream fs = System.IO.File.OpenWrite(tempFile);
                 fs.Close();
             }
             catch (Exception ex)
-            { }
+            {
+                excel.Quit();
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
 
             // The existing file is deleted so that SaveAs writes to a path that is not there yet.
             if (System.IO.File.Exists(tempFile))
@@ -199,6 +204,8 @@ namespace ReachSMS
             System.Type.Missing, System.Type.Missing, System.Type.Missing, Excel.XlSaveAsAccessMode.xlNoChange,
             System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing,
             System.Type.Missing);
+            // The hidden Excel is ended once the workbook is saved.
+            excel.Quit();
         }
         #endregion
         #endregion
@@ -460,9 +467,9 @@ namespace ReachSMS
         }
         private void btnQueueOk_Click(object sender, EventArgs e)
         {
-           // MoveMessageToOutbox runs on a background thread, so it does not block closing the
-           // app. It still reads and updates form controls directly.
-           System.Threading.Thread QueuingThread = new Thread(MoveMessageToOutbox);
+           // A background thread hands MoveMessageToOutbox to the form's thread, which owns the
+           // controls and r that it reads and changes.
+           System.Threading.Thread QueuingThread = new Thread(() => Invoke(new MethodInvoker(MoveMessageToOutbox)));
             QueuingThread.IsBackground = true;
             QueuingThread.Start();
             gbqueue.Hide();

@@ -162,9 +162,9 @@ namespace ReachSMS
                     }
                     readerOutput = FileReader.ReadLine();
                 }
+                FileReader.Close();
                 // Throws if nothing was imported, and the catch then reports it as a read error.
                 lstPhoneList.SelectedIndex = 0;
-                FileReader.Close();
             }
             catch (Exception ex)
             {
@@ -315,10 +315,12 @@ namespace ReachSMS
             }
         }
         /// <summary>
-        /// Throws if no group is selected, because no try block surrounds it.
+        /// Does nothing until a group is selected.
         /// </summary>
         private void btnDel_Click(object sender, EventArgs e)
         {
+            if (ComboBox2.SelectedItem == null)
+                return;
             string delpath = GroupDirPath + ComboBox2.SelectedItem;
             File.Delete(delpath);
             GroupBox6.Visible = false;
@@ -333,8 +335,8 @@ namespace ReachSMS
         }
 
         /// <summary>
-        /// Keeps the first occurrence of each number in its original order. Afterwards the list is
-        /// bound to result2 through DataSource rather than filled through Items.
+        /// Keeps the first occurrence of each number in its original order, and fills the list's
+        /// Items with them again.
         /// </summary>
         public void RemoveDuplicatesInList(ref ListBox list)
         {
@@ -359,7 +361,7 @@ namespace ReachSMS
                         continue;
                 }
                 list.Items.Clear();
-                list.DataSource = result2;
+                list.Items.AddRange(result2.ToArray());
             }
         }
 
@@ -457,8 +459,10 @@ namespace ReachSMS
 
                 testFileStream.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
             }
             if (File.Exists(myFilePath))
             {
@@ -701,6 +705,7 @@ namespace ReachSMS
                     lsval2 = 0;
                     failCount = 0;
                     int portsCount = portList.Count;
+                    runningWorkers = portsCount;
                     // Resets the shared row counter that getRowId hands out in non-queue mode. It
                     // must be zero before any worker starts.
                     currentMessageIndex = 0;
@@ -753,6 +758,9 @@ namespace ReachSMS
 
         private void SendFinished()
         {
+            // Only the last worker to end gives the buttons back.
+            if (--runningWorkers > 0)
+                return;
             stoptime = DateTime.Now;
 
             stoptime.Subtract(starttime);
@@ -784,8 +792,8 @@ namespace ReachSMS
                         string message = dataGridView3.Rows[msgIndex].Cells[0].Value.ToString();
                         if ((objclsSMS.sendMsg(sendingPort, dataGridView3.Rows[msgIndex].Cells[1].Value.ToString(), ref message)))
                         {
-                            lsval = lsval - 1;
-                            lsval2 = lsval2 + 1;
+                            System.Threading.Interlocked.Decrement(ref lsval);
+                            System.Threading.Interlocked.Increment(ref lsval2);
 
                             if (label18.InvokeRequired)
                             {
@@ -804,7 +812,7 @@ namespace ReachSMS
                         else
                         {
                             //On Failure
-                            failCount = failCount + 1;
+                            System.Threading.Interlocked.Increment(ref failCount);
                             if (label18.InvokeRequired)
                             {
                                 IAsyncResult res = label18.BeginInvoke(MethodInvokerDelegate, msgIndex, sendingPort, "Failed");
@@ -819,10 +827,8 @@ namespace ReachSMS
 
                             if (message.Equals("No phone connected"))
                             {
-                                // Called directly from the worker thread, unlike the marshalled
-                                // calls above. It runs without an exception only because
-                                // CheckForIllegalCrossThreadCalls was turned off during import.
-                                PopulateSendGrid(msgIndex, sendingPort, "Check Phone Connection");
+                                // Marshalled to the form's thread, as the calls above are.
+                                label18.Invoke(MethodInvokerDelegate, msgIndex, sendingPort, "Check Phone Connection");
                                 string disconnectedPhone;
                                 ConnectedPhonePortMapper.TryGetValue(sendingPort.PortName, out disconnectedPhone);
                                 MessageBox.Show("The " + disconnectedPhone + " Phone connected with " + sendingPort.PortName + " got disconnected. Please check the connectivity", "Phone Disconnected", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -847,8 +853,7 @@ namespace ReachSMS
                 }
             }
 
-            // Every worker runs this when it ends, so the buttons come back as soon as the first
-            // port finishes, even if others are still sending.
+            // Every worker runs this when it ends; the buttons come back when the last one does.
             AsyncSendFinished updatelblTime = this.SendFinished;
             if (this.lblTime.InvokeRequired)
             {
@@ -879,8 +884,8 @@ namespace ReachSMS
                         string message = dataGridView3.Rows[startRowId].Cells[0].Value.ToString();
                         if ((sendMSG.sendMsg(sendingPort, dataGridView3.Rows[startRowId].Cells[1].Value.ToString(), ref message)))
                         {
-                            lsval = lsval - 1;
-                            lsval2 = lsval2 + 1;
+                            System.Threading.Interlocked.Decrement(ref lsval);
+                            System.Threading.Interlocked.Increment(ref lsval2);
 
                             if (label18.InvokeRequired)
                             {
@@ -897,7 +902,7 @@ namespace ReachSMS
                         else
                         {
                             //On Failure
-                            failCount = failCount + 1;
+                            System.Threading.Interlocked.Increment(ref failCount);
                             if (label18.InvokeRequired)
                             {
                                 IAsyncResult res = label18.BeginInvoke(MethodInvokerDelegate, startRowId, sendingPort, "Failed");
@@ -914,7 +919,7 @@ namespace ReachSMS
                                 MessageBox.Show("The Phone connected with " + sendingPort.PortName + " got disconnected. Please check the connectivity", "Phone Disconnected", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 object inputparam = new object();
                                 EventArgs exparam = new EventArgs();
-                                btnOK_Click(inputparam, exparam);
+                                Invoke(new EventHandler(btnOK_Click), inputparam, exparam);
                                 backGroundWorker.CancelAsync();
                                 break;
                             }
@@ -951,8 +956,9 @@ namespace ReachSMS
 
         /// <summary>
         /// Returns the current index, then advances it, so successive calls yield 0, 1, 2 and so
-        /// on. All sending workers share this counter.
+        /// on. All sending workers share this counter, so one call at a time runs.
         /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public int getRowId()
         {
             int currntMessageId = currentMessageIndex;
@@ -1082,7 +1088,8 @@ namespace ReachSMS
             int colIndex = dataGridView_preView.ColumnCount;
             string sourceString;
 
-            for (int i = 1; i < colIndex; i++)
+            // The highest number goes first, so Parameter#1 does not take the start of Parameter#10.
+            for (int i = colIndex - 1; i >= 1; i--)
             {
                 sourceString = "Parameter#" + i;
                 formedMessage = formedMessage.Replace(sourceString, row.Cells[i].Value.ToString());
