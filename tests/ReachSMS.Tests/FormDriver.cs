@@ -105,19 +105,13 @@ namespace ReachSMS.Tests
                 .Select(row => row.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value)).ToArray()).ToList();
         }
 
-        /// <summary>
-        /// Waits until the condition holds, pumping the form's messages unless pump is false.
-        /// </summary>
-        public void WaitFor(Func<bool> condition, string what, bool pump = true)
+        public void WaitFor(Func<bool> condition, string what)
         {
             DateTime end = DateTime.Now.AddSeconds(60);
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "timed out waiting for " + what);
-                if (pump)
-                {
-                    Application.DoEvents();
-                }
+                Application.DoEvents();
                 Thread.Sleep(20);
             }
         }
@@ -127,9 +121,8 @@ namespace ReachSMS.Tests
         /// shows its message boxes on worker threads, and Mono's drawing (libgdiplus, Pango, Xlib)
         /// must not run on two threads at once: the form's messages are pumped only after 300 ms
         /// with no dialog open, which is what a worker that calls Invoke needs, and not while one is.
-        /// With pump false they are never pumped.
         /// </summary>
-        public void WaitForDialog(string text, string what, bool pump = true)
+        public void WaitForDialog(string text, string what)
         {
             DateTime end = DateTime.Now.AddSeconds(60);
             for (int quiet = 0; !Dialogs.Contains(text) || OpenDialog() != null; quiet++, Thread.Sleep(20))
@@ -141,7 +134,7 @@ namespace ReachSMS.Tests
                     Thread.Sleep(100);
                     quiet = 0;
                 }
-                else if (pump && quiet >= 15)
+                else if (quiet >= 15)
                 {
                     Application.DoEvents();
                     quiet = 0;

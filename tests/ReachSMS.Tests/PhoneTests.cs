@@ -101,7 +101,7 @@ namespace ReachSMS.Tests
                 Assert.Equal(new[] { first.Number, second.Number }, driver.Get<CheckedListBox>("clbQueuePhones").Items.Cast<string>());
 
                 driver.Dialogs.Clear();
-                driver.Get<Button>("btnQueueOk").PerformClick();
+                driver.Click("btnQueueOk");
                 driver.WaitForDialog("Choose a phone to move the message to Queue", "the message");
                 Assert.Single(driver.Dialogs);
 
@@ -110,10 +110,10 @@ namespace ReachSMS.Tests
                 driver.Get<CheckedListBox>("clbQueuePhones").SetItemChecked(0, true);
                 driver.Get<CheckedListBox>("clbQueuePhones").SetItemChecked(1, true);
                 Control.CheckForIllegalCrossThreadCalls = true;
-                driver.Get<Button>("btnQueueOk").PerformClick();
+                driver.Click("btnQueueOk");
                 driver.WaitForDialog("Successfully Added in Queue", "the queue");
                 Control.CheckForIllegalCrossThreadCalls = false;
-                Assert.Equal("3", driver.Text("label32"));
+                driver.WaitFor(() => driver.Text("label32") == "3", "the queued count");
                 Assert.Equal(new[] { first.Link, second.Link, first.Link }, driver.Rows("dataGridView3").Select(row => row[6]));
 
                 driver.SendBehindLicence();
