@@ -13,7 +13,7 @@ namespace PDUMessageLib
         /// <summary>
         /// SMS's Character limit per part using UnicodeEncoding
         /// </summary>
-        const int USC2Limit = 66;
+        const int UCS2Limit = 66;
 
         /// <summary>
         /// SMS's Character limit per part using the default GSM alphabet.
@@ -198,7 +198,7 @@ namespace PDUMessageLib
 
                     //if message text length goes above the Character limit
                     //set the type to long.
-                    if (value.Length > USC2Limit)
+                    if (value.Length > UCS2Limit)
                         Type = SMSType.Long;
                     else
                         Type = SMSType.Short;
@@ -309,19 +309,19 @@ namespace PDUMessageLib
         #region Long Message processing
         private void GetLongPDUMessage(ref List<MessagePart> MessagePartList)
         {
-            int ParentPartialMessageSent = 0;
+            int lastPartIndex = 0;
             if (DataCodingScheme == MessageCodingSchema.UCS2)
             {
                 // Four hex characters per UCS2 character. This is the index of the last part, so
                 // the loop below runs it inclusively. Example: 140 characters give 140 / 66 = 2,
                 // remainder not zero, so parts 0 to 2.
-                ParentPartialMessageSent = (Message.Length / 4) / USC2Limit - Convert.ToInt32((Message.Length / 4) % USC2Limit == 0);
+                lastPartIndex = (Message.Length / 4) / UCS2Limit - Convert.ToInt32((Message.Length / 4) % UCS2Limit == 0);
             }
             else
             {
                 // Here the count is taken over hex characters of the packed text, not over source
                 // characters.
-                ParentPartialMessageSent = (Message.Length) / (DefaultAlphabetLimit) - Convert.ToInt32((Message.Length) % (DefaultAlphabetLimit) == 0);
+                lastPartIndex = (Message.Length) / (DefaultAlphabetLimit) - Convert.ToInt32((Message.Length) % (DefaultAlphabetLimit) == 0);
             }
 
             //we need to set this for long messages
@@ -337,20 +337,20 @@ namespace PDUMessageLib
             //telecom operators decipher the messages. The counter 'i' below like it has the
             //start it at it at 0, but because i is also for the counting of multiple parts of
             //the message, the 0 will end up being a 1
-            for (int i = 0; i <= ParentPartialMessageSent; i++)
+            for (int i = 0; i <= lastPartIndex; i++)
             {
                 if (DataCodingScheme == MessageCodingSchema.UCS2)
                 {
                     // Every part but the last takes a full slice; the last takes whatever remains.
-                    if (i < ParentPartialMessageSent)
-                        currentPartialMessage = Message.Substring(i * USC2Limit * 4, USC2Limit * 4);
+                    if (i < lastPartIndex)
+                        currentPartialMessage = Message.Substring(i * UCS2Limit * 4, UCS2Limit * 4);
                     else
-                        currentPartialMessage = Message.Substring(i * USC2Limit * 4);
+                        currentPartialMessage = Message.Substring(i * UCS2Limit * 4);
 
                 }
                 else//default GSM Alphabet
                 {
-                    if (i < ParentPartialMessageSent)
+                    if (i < lastPartIndex)
                         currentPartialMessage = Message.Substring(i * (DefaultAlphabetLimit / 2) * 2, DefaultAlphabetLimit);
                     else
                         currentPartialMessage = Message.Substring(i * (DefaultAlphabetLimit / 2) * 2);
@@ -404,7 +404,7 @@ namespace PDUMessageLib
                 sb.Append(SMSUtil.IntToHex(currentMessageID, 4));
 
                 // User Data Headers Info element
-                sb.Append(SMSUtil.IntToHex(ParentPartialMessageSent + 1, 2));
+                sb.Append(SMSUtil.IntToHex(lastPartIndex + 1, 2));
 
                 // User Data Headers Info element
                 sb.Append(SMSUtil.IntToHex(i + 1, 2));

@@ -186,8 +186,8 @@ namespace ReachSMS.Tests
             int rows = Get<DataGridView>("dataGridView3").Rows.Count - 1;
             Get<Button>("button18").Enabled = true;
             this["stopInd"] = 0;
-            this["lsval"] = rows;
-            this["lsval2"] = 0;
+            this["remainingCount"] = rows;
+            this["sentCount"] = 0;
             this["failCount"] = 0;
             this["currentMessageIndex"] = 0;
             this["msgEndInd"] = rows + 1;

@@ -144,7 +144,7 @@ namespace ReachSMS
             this.Column13 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnRe = new System.Windows.Forms.Button();
             this.button25 = new System.Windows.Forms.Button();
-            this.toolStrip1 = new System.Windows.Forms.ProgressBar();
+            this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.openFileDialogCSVFilePath = new System.Windows.Forms.OpenFileDialog();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.timer2 = new System.Windows.Forms.Timer(this.components);
@@ -1323,12 +1323,12 @@ namespace ReachSMS
             this.button25.UseVisualStyleBackColor = true;
             this.button25.Click += new System.EventHandler(this.button25_Click_1);
             // 
-            // toolStrip1
+            // progressBar1
             // 
-            this.toolStrip1.Location = new System.Drawing.Point(12, 630);
-            this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.Size = new System.Drawing.Size(976, 18);
-            this.toolStrip1.TabIndex = 102;
+            this.progressBar1.Location = new System.Drawing.Point(12, 630);
+            this.progressBar1.Name = "progressBar1";
+            this.progressBar1.Size = new System.Drawing.Size(976, 18);
+            this.progressBar1.TabIndex = 102;
             // 
             // openFileDialogCSVFilePath
             // 
@@ -1354,7 +1354,7 @@ namespace ReachSMS
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 660);
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.toolStrip1);
+            this.Controls.Add(this.progressBar1);
             this.Name = "ReachSMS";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Reach SMS";
@@ -1505,7 +1505,7 @@ namespace ReachSMS
         private System.Windows.Forms.DataGridViewTextBoxColumn Column13;
         private System.Windows.Forms.Button btnRe;
         private System.Windows.Forms.Button button25;
-        private System.Windows.Forms.ProgressBar toolStrip1;
+        private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.OpenFileDialog openFileDialogCSVFilePath;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Timer timer2;

@@ -32,7 +32,7 @@ namespace ReachSMS
         string GroupDirPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "Groups") + Path.DirectorySeparatorChar;
         string SentDirPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "Sent") + Path.DirectorySeparatorChar;
 
-        int r, c1, indexer, lsval, lsval2, failCount, stopInd, msgEndInd, currentMessageIndex, runningWorkers;
+        int nextOutboxRow, c1, previewRowIndex, remainingCount, sentCount, failCount, stopInd, msgEndInd, currentMessageIndex, runningWorkers;
         DateTime starttime, stoptime;
         string name = string.Empty;
         string val, strCSVFile, serial;

@@ -20,13 +20,13 @@ namespace ReachSMS
         #region File Save
         private void btnAcc_Click(object sender, EventArgs e)
         {
-            SaveFileDialog MyProcess = new SaveFileDialog();
-            MyProcess.Filter = "RMSFile(*.rms)|*.rms|All files (*.*)|*.*";
-            MyProcess.Title = "Save";
-            MyProcess.ShowDialog();
-            if (MyProcess.FileName != "")
+            SaveFileDialog saveDialog = new SaveFileDialog();
+            saveDialog.Filter = "RMSFile(*.rms)|*.rms|All files (*.*)|*.*";
+            saveDialog.Title = "Save";
+            saveDialog.ShowDialog();
+            if (saveDialog.FileName != "")
             {
-                FileStream fileStream = (FileStream)MyProcess.OpenFile();
+                FileStream fileStream = (FileStream)saveDialog.OpenFile();
                 FileInfo t = new FileInfo(fileStream.Name);
                 name = t.Name;
                 fileStream.Close();
@@ -103,16 +103,16 @@ namespace ReachSMS
 
         private void btnOpen_Click(object sender, EventArgs e)
         {
-            OpenFileDialog myprocess = new OpenFileDialog();
-            myprocess.Filter = "RMSFile(*.rms)|*.rms|All files (*.*)|*.*";
-            myprocess.FilterIndex = 1;
-            myprocess.Multiselect = true;
-            myprocess.ShowDialog();
-            if (myprocess.FileName == "")
+            OpenFileDialog openDialog = new OpenFileDialog();
+            openDialog.Filter = "RMSFile(*.rms)|*.rms|All files (*.*)|*.*";
+            openDialog.FilterIndex = 1;
+            openDialog.Multiselect = true;
+            openDialog.ShowDialog();
+            if (openDialog.FileName == "")
             {
                 return;
             }
-            FileStream x = (FileStream)myprocess.OpenFile();
+            FileStream x = (FileStream)openDialog.OpenFile();
             FileInfo t = new FileInfo(x.Name);
             name = t.Name;
             x.Close();
@@ -131,7 +131,7 @@ namespace ReachSMS
                 row = dt.Rows[m];
                 dataGridView3.Rows.Add(row.ItemArray);
             }
-            r = dataGridView3.Rows.Count - 1;
+            nextOutboxRow = dataGridView3.Rows.Count - 1;
             // This requires a file of the same name in SentDirPath. ReadXmlSchema on a missing
             // path throws here, after the outbox grid has already been refilled.
             string path1 = SentDirPath + name;
@@ -236,14 +236,14 @@ namespace ReachSMS
             for (int i = 0; i < b; i++)
             {
                 dataGridView3.Rows.Add();
-                // r is the form-wide index of the next outbox row. It keeps growing across calls
-                // and is reset by btnClear_Click and btnOpen_Click.
-                dataGridView3.Rows[r].Cells[0].Value = txtMessage.Text;
-                dataGridView3.Rows[r].Cells[1].Value = lstPhoneList.Items[i].ToString();
-                dataGridView3.Rows[r].Cells[2].Value = "Waiting";
-                dataGridView3.Rows[r].Cells[3].Value = System.DateTime.Now.Date.ToShortDateString();
-                dataGridView3.Rows[r].Cells[4].Value = System.DateTime.Now.ToLongTimeString();
-                r++;
+                // nextOutboxRow is the form-wide index of the next outbox row. It keeps growing across
+                // calls and is reset by btnClear_Click and btnOpen_Click.
+                dataGridView3.Rows[nextOutboxRow].Cells[0].Value = txtMessage.Text;
+                dataGridView3.Rows[nextOutboxRow].Cells[1].Value = lstPhoneList.Items[i].ToString();
+                dataGridView3.Rows[nextOutboxRow].Cells[2].Value = "Waiting";
+                dataGridView3.Rows[nextOutboxRow].Cells[3].Value = System.DateTime.Now.Date.ToShortDateString();
+                dataGridView3.Rows[nextOutboxRow].Cells[4].Value = System.DateTime.Now.ToLongTimeString();
+                nextOutboxRow++;
             }
             // The phone list and message box are cleared only after every number has been added as
             // a Waiting row.
@@ -301,15 +301,15 @@ namespace ReachSMS
             }
         }
 
-        private void toolStrip1_Click(object sender, EventArgs e)
+        private void progressBar1_Click(object sender, EventArgs e)
         {
 
         }
         private void btnClear_Click(object sender, EventArgs e)
         {
-            // r goes back to 0 together with the grid, so the next added row is written at index
-            // 0.
-            dataGridView3.Rows.Clear(); r = 0;
+            // nextOutboxRow goes back to 0 together with the grid, so the next added row is written at
+            // index 0.
+            dataGridView3.Rows.Clear(); nextOutboxRow = 0;
             label17.Text = "0";
             label18.Text = "0";
             label20.Text = "0";
@@ -339,14 +339,14 @@ namespace ReachSMS
                 }
                 lstboxComList.Items.Clear();
                 listBox1.Items.Clear();
-                toolStrip1.Maximum = portCount;
+                progressBar1.Maximum = portCount;
                 try
                 {
                     port = objclsSMSS.OpenPort(cboPortName.Items[j].ToString(), Convert.ToInt32(cboBaudRate.Text), Convert.ToInt32(cboDataBits.Text), Convert.ToInt32(txtReadTimeOut.Text), Convert.ToInt32(txtWriteTimeOut.Text));
                     if (port.IsOpen)
                     {
                         gboPortSettings.Enabled = true;
-                        string strPhoneNumber = objclsSMSS.sendMsg1(port).ToString();
+                        string strPhoneNumber = objclsSMSS.GetPhoneNumber(port).ToString();
                         if (strPhoneNumber != null)
                         {
                             // When the reply echoes the command, the first 7 characters are
@@ -395,10 +395,10 @@ namespace ReachSMS
                 label37.Text = checkedListBox1.Items.Count.ToString();
                 // The progress bar shows j, the index, so it never reaches Maximum. It is reset to
                 // 0 after the loop.
-                toolStrip1.Value = j;
+                progressBar1.Value = j;
             }
             MessageBox.Show("All the available Phones are Detected", "Reach SMS", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            toolStrip1.Value = 0;
+            progressBar1.Value = 0;
         }
         /// <summary>
         /// Connects the phones checked in checkedListBox1 through the ports at the same index in
@@ -468,7 +468,7 @@ namespace ReachSMS
         private void btnQueueOk_Click(object sender, EventArgs e)
         {
            // A background thread hands MoveMessageToOutbox to the form's thread, which owns the
-           // controls and r that it reads and changes.
+           // controls and nextOutboxRow that it reads and changes.
            System.Threading.Thread QueuingThread = new Thread(() => Invoke(new MethodInvoker(MoveMessageToOutbox)));
             QueuingThread.IsBackground = true;
             QueuingThread.Start();
@@ -480,7 +480,7 @@ namespace ReachSMS
             {
                 int phonebookcount = lstPhoneList.Items.Count;
 
-                toolStrip1.Maximum = phonebookcount;
+                progressBar1.Maximum = phonebookcount;
                 List<string> portitemList = new List<string>();
                 // A port is used only if its mapped value (the phone number) is among the checked
                 // queue phones.
@@ -497,21 +497,21 @@ namespace ReachSMS
                 for (int i = 0; i < phonebookcount; i++)
                 {
                     dataGridView3.Rows.Add();
-                    dataGridView3.Rows[r].Cells[0].Value = txtMessage.Text;
-                    dataGridView3.Rows[r].Cells[1].Value = lstPhoneList.Items[i].ToString();
-                    dataGridView3.Rows[r].Cells[2].Value = "Waiting";
-                    dataGridView3.Rows[r].Cells[3].Value = System.DateTime.Now.Date.ToShortDateString();
-                    dataGridView3.Rows[r].Cells[4].Value = System.DateTime.Now.ToLongTimeString();
-                    dataGridView3.Rows[r].Cells[6].Value = portitemList[q];
+                    dataGridView3.Rows[nextOutboxRow].Cells[0].Value = txtMessage.Text;
+                    dataGridView3.Rows[nextOutboxRow].Cells[1].Value = lstPhoneList.Items[i].ToString();
+                    dataGridView3.Rows[nextOutboxRow].Cells[2].Value = "Waiting";
+                    dataGridView3.Rows[nextOutboxRow].Cells[3].Value = System.DateTime.Now.Date.ToShortDateString();
+                    dataGridView3.Rows[nextOutboxRow].Cells[4].Value = System.DateTime.Now.ToLongTimeString();
+                    dataGridView3.Rows[nextOutboxRow].Cells[6].Value = portitemList[q];
                     if (q == qmax)
                         q = 0;
                     else
                         q++;
-                    r++;
-                    toolStrip1.Value = i;
+                    nextOutboxRow++;
+                    progressBar1.Value = i;
                 }
                 MessageBox.Show("Successfully Added in Queue", "Reach SMS", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                toolStrip1.Value = 0;
+                progressBar1.Value = 0;
                 // The count subtracts one, on the basis that the grid's last row is not a queued
                 // message.
                 label32.Text = (dataGridView3.Rows.Count - 1).ToString();

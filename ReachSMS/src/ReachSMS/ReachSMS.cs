@@ -350,12 +350,12 @@ namespace ReachSMS
 
                 List<string> result2 = new List<string>();
 
-                foreach (string strEmpty in result)
+                foreach (string number in result)
                 {
-                    if (!mycoll.ContainsKey(strEmpty))
+                    if (!mycoll.ContainsKey(number))
                     {
-                        mycoll.Add(strEmpty, 0);
-                        result2.Add(strEmpty);
+                        mycoll.Add(number, 0);
+                        result2.Add(number);
                     }
                     else
                         continue;
@@ -701,8 +701,8 @@ namespace ReachSMS
                     // visit every grid row; rows with an empty message cell are skipped.
                     int val = dataGridView3.Rows.Count - 1;
                     label17.Text = val.ToString();
-                    lsval = val;
-                    lsval2 = 0;
+                    remainingCount = val;
+                    sentCount = 0;
                     failCount = 0;
                     int portsCount = portList.Count;
                     runningWorkers = portsCount;
@@ -792,8 +792,8 @@ namespace ReachSMS
                         string message = dataGridView3.Rows[msgIndex].Cells[0].Value.ToString();
                         if ((objclsSMS.sendMsg(sendingPort, dataGridView3.Rows[msgIndex].Cells[1].Value.ToString(), ref message)))
                         {
-                            System.Threading.Interlocked.Decrement(ref lsval);
-                            System.Threading.Interlocked.Increment(ref lsval2);
+                            System.Threading.Interlocked.Decrement(ref remainingCount);
+                            System.Threading.Interlocked.Increment(ref sentCount);
 
                             if (label18.InvokeRequired)
                             {
@@ -884,8 +884,8 @@ namespace ReachSMS
                         string message = dataGridView3.Rows[startRowId].Cells[0].Value.ToString();
                         if ((sendMSG.sendMsg(sendingPort, dataGridView3.Rows[startRowId].Cells[1].Value.ToString(), ref message)))
                         {
-                            System.Threading.Interlocked.Decrement(ref lsval);
-                            System.Threading.Interlocked.Increment(ref lsval2);
+                            System.Threading.Interlocked.Decrement(ref remainingCount);
+                            System.Threading.Interlocked.Increment(ref sentCount);
 
                             if (label18.InvokeRequired)
                             {
@@ -973,8 +973,8 @@ namespace ReachSMS
         /// </summary>
         public void PopulateSendGrid(int rowId, System.IO.Ports.SerialPort sendingPort, string Status)
         {
-            label18.Text = lsval2.ToString();
-            label20.Text = lsval.ToString();
+            label18.Text = sentCount.ToString();
+            label20.Text = remainingCount.ToString();
             label32.Text = failCount.ToString();
             dataGridView3.Rows[rowId].Cells[2].Value = Status;
             dataGridView3.Rows[rowId].Cells[5].Value = System.DateTime.Now.ToLongTimeString();
@@ -1017,7 +1017,7 @@ namespace ReachSMS
                     RemoveDuplicatesInList(ref lstPhoneList);
                 }
                 int listItemCount = lstPhoneList.Items.Count;
-                toolStrip1.Maximum = listItemCount;
+                progressBar1.Maximum = listItemCount;
                 // Queuing runs on a background thread so the form stays responsive while many rows
                 // are added.
                 System.Threading.Thread Thread = new System.Threading.Thread(new System.Threading.ThreadStart(Betamessage));
@@ -1049,33 +1049,33 @@ namespace ReachSMS
             MessageBox.Show("Successfully Added in Queue", "Reach SMS", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // Sets the preview cursor back so the next queuing run starts again from preview row
             // 0.
-            indexer = 0;
-            toolStrip1.Value = 0;
+            previewRowIndex = 0;
+            progressBar1.Value = 0;
         }
 
         /// <summary>
-        /// r is a running grid row index kept across calls and separate from position, so rows are
-        /// appended after any that are already queued. Each custom message also advances indexer by
-        /// one preview row.
+        /// nextOutboxRow is a running grid row index kept across calls and separate from position, so
+        /// rows are appended after any that are already queued. Each custom message also advances
+        /// previewRowIndex by one preview row.
         /// </summary>
         public void populateOutBoxGrid(int position)
         {
             dataGridView3.Rows.Add();
             if (Custommessage.Checked == true)
             {
-                dataGridView3.Rows[r].Cells[0].Value = FormCustomMessage(txtMessage.Text);
+                dataGridView3.Rows[nextOutboxRow].Cells[0].Value = FormCustomMessage(txtMessage.Text);
             }
             else
             {
-                dataGridView3.Rows[r].Cells[0].Value = txtMessage.Text;
+                dataGridView3.Rows[nextOutboxRow].Cells[0].Value = txtMessage.Text;
             }
-            dataGridView3.Rows[r].Cells[1].Value = lstPhoneList.Items[position].ToString();
-            dataGridView3.Rows[r].Cells[2].Value = "Waiting";
-            dataGridView3.Rows[r].Cells[3].Value = System.DateTime.Now.Date.ToShortDateString();
-            dataGridView3.Rows[r].Cells[4].Value = System.DateTime.Now.ToLongTimeString();
-            r += 1;
-            label32.Text = r.ToString();
-            toolStrip1.Value = position;
+            dataGridView3.Rows[nextOutboxRow].Cells[1].Value = lstPhoneList.Items[position].ToString();
+            dataGridView3.Rows[nextOutboxRow].Cells[2].Value = "Waiting";
+            dataGridView3.Rows[nextOutboxRow].Cells[3].Value = System.DateTime.Now.Date.ToShortDateString();
+            dataGridView3.Rows[nextOutboxRow].Cells[4].Value = System.DateTime.Now.ToLongTimeString();
+            nextOutboxRow += 1;
+            label32.Text = nextOutboxRow.ToString();
+            progressBar1.Value = position;
         }
 
         /// <summary>
@@ -1084,7 +1084,7 @@ namespace ReachSMS
         private string FormCustomMessage(string MessageFormat)
         {
             string formedMessage = MessageFormat;
-            DataGridViewRow row = dataGridView_preView.Rows[indexer];
+            DataGridViewRow row = dataGridView_preView.Rows[previewRowIndex];
             int colIndex = dataGridView_preView.ColumnCount;
             string sourceString;
 
@@ -1095,8 +1095,8 @@ namespace ReachSMS
                 formedMessage = formedMessage.Replace(sourceString, row.Cells[i].Value.ToString());
             }
             // Each call consumes one preview row, so message n takes its values from preview row
-            // n. Betamessage sets indexer back to 0 after queuing.
-            indexer++;
+            // n. Betamessage sets previewRowIndex back to 0 after queuing.
+            previewRowIndex++;
             return formedMessage;
         }
 

@@ -40,7 +40,7 @@ namespace ReachSMS
         /// Asks the phone for its own number (AT+CNUM) and returns the reply up to its OK. Throws a
         /// TimeoutException when no OK comes within the port's read timeout.
         /// </summary>
-        public string sendMsg1(SerialPort port)
+        public string GetPhoneNumber(SerialPort port)
         {
             port.DiscardInBuffer();
             port.Write("AT+CNUM\r");
