@@ -185,10 +185,9 @@ namespace PDUMessageLib
                 // before Message, or the text is encoded the other way.
                 if (DataCodingScheme == MessageCodingSchema.UCS2)
                 {
-                    byte[] UnicodeValueArray = null;
                     StringBuilder encodedMessage = new StringBuilder();
 
-                    UnicodeValueArray = SMSUtil.EncodeUCS2(value);
+                    byte[] UnicodeValueArray = SMSUtil.EncodeUCS2(value);
 
                     foreach (byte b in UnicodeValueArray)
                         encodedMessage.Append(SMSUtil.ByteToHex(b, 2));
@@ -476,7 +475,7 @@ namespace PDUMessageLib
             byte packTogether = (byte)(
                                this.MessageTypeIndicator +
                                this.ValidityPeriodFormat +
-                               (byte)this.statusReportRequest +
+                               this.statusReportRequest +
                                this.UserDataHeaderIndicator);
 
             return SMSUtil.ByteToHex(packTogether, 2);

@@ -56,10 +56,9 @@ namespace ReachSMS
         PDUMessage.GetPDUMessage(ref PDUMessageParts);
         foreach (var part in PDUMessageParts)
         {
-          string resp = string.Empty;
           string cmd = "AT+CMGS=" + part.Length;
 
-          resp = ExecCommand(port, cmd, 300, "Failed to Set Message Length");
+          string resp = ExecCommand(port, cmd, 300, "Failed to Set Message Length");
           // On an exception ExecCommand returns the error text it was given, so this compares
           // against that same text; an ERROR reply fails the same way.
           if (resp.Equals("Failed to Set Message Length") || resp.Contains("ERROR"))
@@ -69,7 +68,6 @@ namespace ReachSMS
           }
           else
           {
-            cmd = string.Empty;
             // Character 26 (Ctrl-Z) ends the PDU and submits it.
             cmd = part.Message + Char.ConvertFromUtf32(26) + "\r";
             resp = ExecCommand(port, cmd, 900, "Failed to send message");
@@ -106,8 +104,7 @@ namespace ReachSMS
         port.DiscardInBuffer();
         port.Write(command + "\r");
 
-        string resp = ReadResponse(port, responseTimeout);
-        return resp;
+        return ReadResponse(port, responseTimeout);
       }
       catch (Exception)
       {

@@ -84,7 +84,7 @@ namespace ReachSMS
             // Only the part before the first dot is kept, so "list.rms" becomes "list". If the
             // dialog was cancelled, this acts on whatever name already held.
             string[] strHeaderName = name.Split(new char[] { '.' }, 2);
-            name = strHeaderName[0].ToString();
+            name = strHeaderName[0];
         }
 
         #endregion
@@ -217,10 +217,8 @@ namespace ReachSMS
         private void timer1_Tick(object sender, EventArgs e)
         {
             string ms1 = dateTimePicker1.Value.Date.ToShortDateString() + " " + comboBox3.SelectedItem.ToString() + ":" + comboBox4.SelectedItem.ToString() + ":00 " + comboBox5.SelectedItem.ToString();
-            string[] span; string input;           
-            input = System.DateTime.Now.ToString();           
-            span = new string[2];
-            span = input.Split(new char[] { '.' }, 2);
+            string input = System.DateTime.Now.ToString();
+            string[] span = input.Split(new char[] { '.' }, 2);
             timer2.Enabled = true;
             timer1.Enabled = false;
         }
@@ -346,7 +344,7 @@ namespace ReachSMS
                     if (port.IsOpen)
                     {
                         gboPortSettings.Enabled = true;
-                        string strPhoneNumber = objclsSMSS.GetPhoneNumber(port).ToString();
+                        string strPhoneNumber = objclsSMSS.GetPhoneNumber(port);
                         if (strPhoneNumber != null)
                         {
                             // When the reply echoes the command, the first 7 characters are
@@ -546,8 +544,7 @@ namespace ReachSMS
             if (starttime != DateTime.MinValue)
             {
                 stoptime = System.DateTime.Now;
-                TimeSpan duration = new TimeSpan();
-                duration = stoptime.Subtract(starttime);
+                TimeSpan duration = stoptime.Subtract(starttime);
                 lblTime.Text = ReadableDuration(duration);
             }
         }
@@ -558,39 +555,16 @@ namespace ReachSMS
         /// </summary>
         string ReadableDuration(TimeSpan duration)
         {
-            string str_hours = null;
-            string str_minutes = null;
-            string str_seconds = null;
-            string str_duration = null;
-
-            int hours = duration.Hours;
-            str_hours = hours.ToString().PadLeft(2, '0');
-
-            int minutes = duration.Minutes;
-            str_minutes = minutes.ToString().PadLeft(2, '0');
-
-            int seconds = duration.Seconds;
-            str_seconds = seconds.ToString().PadLeft(2, '0');
-
-            str_duration = str_hours + ":" + str_minutes + ":" + str_seconds;
-
-            return str_duration;
+            string str_hours = duration.Hours.ToString().PadLeft(2, '0');
+            string str_minutes = duration.Minutes.ToString().PadLeft(2, '0');
+            string str_seconds = duration.Seconds.ToString().PadLeft(2, '0');
+            return str_hours + ":" + str_minutes + ":" + str_seconds;
         }
         double DurationMinutes(TimeSpan duration)
         {
-            double double_result = 0.0;
-            int int_hours, int_minutes;
-            double double_seconds;
-
-            int_hours = int.Parse(duration.Hours.ToString());
-            int_minutes = int.Parse(duration.Minutes.ToString());
-            double_seconds = double.Parse(duration.Seconds.ToString());
-
             // Days and milliseconds are ignored. For example, 1 h 2 min 30 s gives 60 + 2 + 0.5 =
             // 62.5.
-            double_result = (int_hours * 60) + int_minutes + (double_seconds / 60);
-
-            return double_result;
+            return (duration.Hours * 60) + duration.Minutes + (duration.Seconds / 60.0);
         }
 
         private void button13_Click(object sender, EventArgs e)

@@ -77,8 +77,8 @@ namespace ReachSMS
                 {
                     txtCSVFilePath.Text = openFileDialogCSVFilePath.FileName.Trim();
                     FileInfo objF = new FileInfo(txtCSVFilePath.Text);
-                    txtCSVFolderPath.Text = objF.DirectoryName.ToString();
-                    val = objF.Name.ToString();
+                    txtCSVFolderPath.Text = objF.DirectoryName;
+                    val = objF.Name;
                 }
             }
             catch (Exception ex)
@@ -127,10 +127,8 @@ namespace ReachSMS
                     return;
                 }
 
-                int StrLength = 0;
-                int index = 0;
-                StrLength = txtCSVFilePath.Text.Trim().Length;
-                index = txtCSVFilePath.Text.Trim().LastIndexOf(Path.DirectorySeparatorChar);
+                int StrLength = txtCSVFilePath.Text.Trim().Length;
+                int index = txtCSVFilePath.Text.Trim().LastIndexOf(Path.DirectorySeparatorChar);
                 // Takes the text from the last directory separator on, then drops that separator,
                 // leaving the bare file name.
                 strCSVFile = txtCSVFilePath.Text.Trim().Substring(index, StrLength - index);
@@ -149,8 +147,7 @@ namespace ReachSMS
             {
                 String DataFilePath = DataFile();
                 StreamReader FileReader = new StreamReader(DataFilePath);
-                string readerOutput = null;
-                readerOutput = FileReader.ReadLine();
+                string readerOutput = FileReader.ReadLine();
                 while (readerOutput != null)
                 {
 
@@ -277,7 +274,7 @@ namespace ReachSMS
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), "Data Load Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(ex.Message, "Data Load Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -311,7 +308,7 @@ namespace ReachSMS
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), "Data Load Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(ex.Message, "Data Load Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         /// <summary>
