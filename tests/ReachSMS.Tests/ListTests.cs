@@ -6,7 +6,7 @@ using Xunit;
 namespace ReachSMS.Tests
 {
     /// <summary>
-    /// Jobs 4 to 9: import numbers, the phone list, the groups and the list's export.
+    /// Import numbers, the phone list, the groups and the list's export.
     /// </summary>
     public class ListTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace ReachSMS.Tests
 {
     /// <summary>
-    /// Jobs 1, 10, 11, 13 and 15 to 18: start, compose, the outbox and the sent items.
+    /// Start, compose, the outbox and the sent items.
     /// </summary>
     public class OutboxTests
     {

@@ -7,8 +7,8 @@ using Xunit;
 namespace ReachSMS.Tests
 {
     /// <summary>
-    /// Job 19 and the rules of PDUMessageLib: 7-bit and UCS2 coding, the long-message split and
-    /// the number encoding.
+    /// PDUMessageLib's PDUs and their rules: 7-bit and UCS2 coding, the long-message split and the
+    /// number encoding.
     /// </summary>
     public class PDUMessageLibTests
     {

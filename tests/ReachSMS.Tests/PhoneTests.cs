@@ -8,7 +8,7 @@ using Xunit;
 namespace ReachSMS.Tests
 {
     /// <summary>
-    /// Jobs 2, 3, 12 and 14: detect, connect, queue and send through stand-in phones.
+    /// Detect, connect, queue and send through stand-in phones.
     /// </summary>
     public class PhoneTests
     {
